@@ -10,6 +10,7 @@ public class AndroidCustomAPI : MonoBehaviour {
     public static AndroidCustomAPI instance;
 
     void Awake() {
+        instance = this;
         // Renames the object to the class name so native UnitySendMessage calls can find it.
         gameObject.name = GetType().ToString();
         DontDestroyOnLoad(this);
