@@ -11,7 +11,10 @@ internal class Module
     public static void isAdShowFailed()
     {
         Debug.Log("xxz, kyxFailed");
-        new AndroidJavaObject("com.example.sampleuser.myapplication.WindowUtils").CallStatic("hideSuspendView");
+        using (AndroidJavaObject ajo = new AndroidJavaObject("com.example.sampleuser.myapplication.WindowUtils"))
+        {
+            ajo.CallStatic("hideSuspendView");
+        }
     }
     /// <summary>
     /// Creating the object lets AndroidCustomAPI.Awake rename it and keep it across scene loads.
@@ -26,7 +29,10 @@ internal class Module
     public static void isAdShowWin()
     {
         Debug.Log("xxz, kyxShowWin");
-        new AndroidJavaObject("com.example.sampleuser.myapplication.WindowUtils").CallStatic("addSuspendView");
+        using (AndroidJavaObject ajo = new AndroidJavaObject("com.example.sampleuser.myapplication.WindowUtils"))
+        {
+            ajo.CallStatic("addSuspendView");
+        }
     }
     /// <summary>
     /// Unknown indexes return an empty label.
@@ -145,6 +151,9 @@ internal class Module
     public static void isRemoveAds()
     {
         Debug.Log("xxz, RemoveAds");
-        new AndroidJavaObject("com.studio.shell.assist.SDKAssist").CallStatic("onNoAd") ;
+        using (AndroidJavaObject ajo = new AndroidJavaObject("com.studio.shell.assist.SDKAssist"))
+        {
+            ajo.CallStatic("onNoAd") ;
+        }
     }
 }
