@@ -83,41 +83,41 @@ internal class Module
     /// </summary>
     public static int getCoinPriceInt(int index)
     {
-        int priceStr = 0;
+        int price = 0;
 
         switch (index)
         {
             case 1:
 
-                priceStr = 10000;
+                price = 10000;
 
                 break;
 
             case 2:
-                priceStr = 20000;
+                price = 20000;
                 break;
 
             case 3:
-                priceStr = 40000;
+                price = 40000;
 
                 break;
 
             case 4:
-                priceStr = 60000;
+                price = 60000;
 
                 break;
 
             case 5:
-                priceStr = 100000;
+                price = 100000;
                 break;
 
             case 6:
-                priceStr = 200000;
+                price = 200000;
 
                 break;
         }
 
-        return priceStr;
+        return price;
     }
 
     public static Boolean isRewardLoaded(string tag)
