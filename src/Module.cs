@@ -137,9 +137,7 @@ internal class Module
         using (AndroidJavaClass ajc = new AndroidJavaClass("com.studio.shell.assist.SDKAssist"))
         {
 
-            Boolean isAvailable = ajc.CallStatic<Boolean>("isIncentivizedAvailable",  (tag));
-          
-            return isAvailable;
+            return ajc.CallStatic<Boolean>("isIncentivizedAvailable", tag);
         }
     }
 
